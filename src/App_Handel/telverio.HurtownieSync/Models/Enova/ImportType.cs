@@ -1,0 +1,11 @@
+using Soneta.Types;
+
+namespace telverio.HurtownieSync.Models.Enova
+{
+    public enum ImportType
+    {
+        Id,
+        PriceAndStock,
+        All
+    }
+}

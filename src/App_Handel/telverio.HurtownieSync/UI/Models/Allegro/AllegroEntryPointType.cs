@@ -1,0 +1,9 @@
+namespace telverio.HurtownieSync.UI.Models.Allegro
+{
+    public enum AllegroEntryPointType
+    {
+        WywolaniaMetod,
+        RejestracjaAplikacji,
+        Autoryzacja
+    }
+}

@@ -1,0 +1,9 @@
+#nullable enable
+namespace telverio.HurtownieSync.UI.Models.Helpers
+{
+    public interface IHaveIdAndName
+    {
+        string id { get; }
+        string name { get; }
+    }
+}

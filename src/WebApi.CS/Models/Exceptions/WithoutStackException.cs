@@ -1,0 +1,11 @@
+using System;
+
+namespace telverio.HurtownieSync.Models.Exceptions
+{
+    public class WithoutStackException: Exception
+    {
+        public WithoutStackException(string message) : base(message)
+        {
+        }
+    }
+}
