@@ -8,9 +8,7 @@ using telverio.HurtownieSync._licence;
 using System.Diagnostics;
 using System.Reflection;
 using System.Linq;
-using telverio.HurtownieSync.Models.Extensions;
 using telverio.HurtownieSync.Models.Enova.Config;
-using telverio.HurtownieSync.Models.Enova.Towary;
 using telverio.HurtownieSync.UI.Models.Allegro;
 
 namespace telverio.HurtownieSync._config

@@ -1,7 +1,6 @@
 using telverio.HurtownieSync.Models.Enova.Config;
 using telverio.HurtownieSync.Models.Helpers;
 using Soneta.Business;
-using Soneta.Business.Licence;
 using System;
 using System.Collections.Generic;
 using Soneta.Types;

@@ -1,8 +1,6 @@
-using telverio.HurtownieSync.Integration.Responses;
 using telverio.HurtownieSync.Models.Enova;
 using telverio.HurtownieSync.Models.Enova.Config;
 using telverio.HurtownieSync.Models.Helpers;
-using telverio.HurtownieSync.Models.LocalMagazine;
 using telverio.HurtownieSync.Models.Params;
 using telverio.HurtownieSync.Models.Responses;
 using telverio.HurtownieSync.Models.Responses.Incom;
@@ -12,7 +10,6 @@ using telverio.HurtownieSync.UI.Models.Responses.Incom;
 using Soneta.Business;
 using Soneta.Business.Db;
 using Soneta.Business.UI;
-using Soneta.Extensions.Business;
 using Soneta.Handel;
 using Soneta.Towary;
 using Soneta.Types;

@@ -58,7 +58,7 @@ namespace telverio.HurtownieSync.UI.Models.Helpers
                             }
                             else if (syncMode == "ExportZamowienia" || syncMode == "ExportZamowieniaBlokada")
                             {
-                                resTxt += SyncDokHandlowe.ExportZamowienia(session, configWholesale, false, syncMode == "ExportZamowieniaBlokada").Text + "\r\n";
+                                resTxt += SyncDokHandlowe.ExportZamowienia(session, configWholesale, false, syncMode == "ExportZamowieniaBlokada", null).Text + "\r\n";
                             }
                             else if(syncMode == "ImportPriceAndStock")
                             {
@@ -89,7 +89,7 @@ namespace telverio.HurtownieSync.UI.Models.Helpers
                     }
                     else if (syncMode == "ExportZamowienia" || syncMode == "ExportZamowieniaBlokada")
                     {
-                        resTxt = SyncDokHandlowe.ExportZamowienia(session, configWholesale, false, syncMode == "ExportZamowieniaBlokada").Text;
+                        resTxt = SyncDokHandlowe.ExportZamowienia(session, configWholesale, false, syncMode == "ExportZamowieniaBlokada", null).Text;
                     }
                     else if (syncMode == "ImportPriceAndStock")
                     {

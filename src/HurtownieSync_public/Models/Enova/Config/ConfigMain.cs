@@ -1,8 +1,6 @@
 using telverio.HurtownieSync._config;
 using telverio.HurtownieSync.Models.Enova.Config;
-using telverio.HurtownieSync.Lib.Impl.Allegro;
 using Soneta.Business;
-using Soneta.Language;
 using static telverio.HurtownieSync._config._configHurtownieSync;
 
 namespace telverio.HurtownieSync.Models.Enova.Config

@@ -103,7 +103,7 @@ public class SyncDokHandlowe
             catch (Exception e)
             {
                 errorsCount++;
-                var exceptionMsg = Tools.GetErrors(e, withStackTrace: true);
+                var exceptionMsg = Tools.GetErrors(e, pominbladSystemu: true);
                 Tools.SaveEnovaLog($"Błąd faktury: {invoice.id} => {exceptionMsg}");
             }
 
@@ -596,7 +596,7 @@ public class SyncDokHandlowe
             catch (Exception e)
             {
                 errorsCount++;
-                var exceptionMsg = Tools.GetErrors(e, withStackTrace: true);
+                var exceptionMsg = Tools.GetErrors(e, pominbladSystemu: true);
                 Tools.SaveEnovaLog($"Błąd dokument: {zamowienie} => {exceptionMsg}\r\n");
 
                 setDokumentError(session, configWholesale, zamowienie, e.Message);
@@ -629,7 +629,7 @@ public class SyncDokHandlowe
         }
         catch(Exception ex)
         {
-            var exceptionMsg = Tools.GetErrors(ex, withStackTrace: true);
+            var exceptionMsg = Tools.GetErrors(ex, pominbladSystemu: true);
             Tools.SaveEnovaLog($"Błąd przy ustawianiu błędu dokumentu: {zamowienie} => {exceptionMsg}\r\n");
         }
     }
@@ -688,7 +688,7 @@ public class SyncDokHandlowe
             catch (Exception e)
             {
                 errorsCount++;
-                var exceptionMsg = Tools.GetErrors(e, withStackTrace: true);
+                var exceptionMsg = Tools.GetErrors(e, pominbladSystemu: true);
                 Tools.SaveEnovaLog($"Błąd dokument: {zamowienie} => {exceptionMsg}\r\n");
             }
 
@@ -783,7 +783,7 @@ public class SyncDokHandlowe
             catch (Exception e)
             {
                 errorsCount++;
-                var exceptionMsg = Tools.GetErrors(e, withStackTrace: true);
+                var exceptionMsg = Tools.GetErrors(e, pominbladSystemu: true);
                 Tools.SaveEnovaLog($"Błąd generowania ZD: (ZO ID: {zamowienie.ID}) => {exceptionMsg}");
             }
 
@@ -1290,7 +1290,7 @@ public class SyncDokHandlowe
             catch (Exception e)
             {
                 errorsCount++;
-                var exceptionMsg = Tools.GetErrors(e, withStackTrace: true);
+                var exceptionMsg = Tools.GetErrors(e, pominbladSystemu: true);
                 Tools.SaveEnovaLog($"Błąd Allegro: (ZO ID: {zamowienie.ID}) => {exceptionMsg}");
             }
 

@@ -71,7 +71,7 @@ namespace telverio.HurtownieSync.UI.Models.Enova.Config
             switch (configWholesale.Type)
             {
                 case WholesaleType.Incom:
-                    return ResponseIncomSposobZaplatyOdbioruGetList.GetAllSposobyZaplatyOdbioru(configWholesale, isGetActiveOnly:true).Cast<IHaveIdAndName>().ToList();
+                    return ResponseIncomSposobZaplatyOdbioruGetList.GetAllSposobyZaplatyOdbioru(configWholesale, isOdbior:true).Cast<IHaveIdAndName>().ToList();
                 default:
                     return null;
             }

@@ -82,7 +82,7 @@ namespace telverio.HurtownieSync.UI.Models.Enova.Config
             switch (configWholesale.Type)
             {
                 case WholesaleType.Incom:
-                    return ResponseIncomSposobZaplatyOdbioruGetList.GetAllSposobyZaplatyOdbioru(configWholesale, isGetActiveOnly: false).Cast<IHaveIdAndName>().ToList();
+                    return ResponseIncomSposobZaplatyOdbioruGetList.GetAllSposobyZaplatyOdbioru(configWholesale, isOdbior: false).Cast<IHaveIdAndName>().ToList();
                 default:
                     return null;
             }

@@ -2,7 +2,6 @@ using telverio.HurtownieSync._licence;
 using telverio.HurtownieSync.Models.Enova.Config;
 using telverio.HurtownieSync.Models.Helpers;
 using telverio.HurtownieSync.UI.Models.Params;
-using telverio.HurtownieSync.UI.Models.Tables.Orders;
 using telverio.HurtownieSync.UI.Models.Other;
 using telverio.HurtownieSync.Workers;
 using Soneta.Business;

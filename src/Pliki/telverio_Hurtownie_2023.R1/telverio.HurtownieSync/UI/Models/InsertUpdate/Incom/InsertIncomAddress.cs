@@ -1,6 +1,5 @@
 using telverio.HurtownieSync.Models.Enova.Config;
 using telverio.HurtownieSync.Models.Helpers;
-using telverio.HurtownieSync.UI.Models.Wfirma;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Handel;
