@@ -10,9 +10,8 @@ namespace telverio.HurtownieSync.Models.Helpers
 			BasicHttpBinding binding = new BasicHttpBinding();
 			binding.Name = "serviceBinding";
 			binding.MaxReceivedMessageSize = 2147483647;
-			binding.Security.Mode = BasicHttpSecurityMode.Transport;
-
-			string targetUrl = "https://online.incom.pl/NBWebServicePHP/service.svc?wsdl";
+			string targetUrl = System.Environment.GetEnvironmentVariable("HURTOWNIE_INCOM_URL") ?? "https://online.incom.pl/NBWebServicePHP/service.svc?wsdl";
+			binding.Security.Mode = targetUrl.StartsWith("http://") ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport;
 
 			EndpointAddress address = new EndpointAddress(targetUrl);
 			var soapClient = new ServiceNetBasePHPClient(binding, address);
