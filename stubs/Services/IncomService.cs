@@ -94,9 +94,11 @@ namespace HurtownieSync.Services
             return new ZamowieniaPrzetwarzaneListTypePHP { Zamówienia = data.ZamowieniaPrzetwarzane };
         }
 
+        /// <summary>A user has one basket: setting a new one removes the previous.</summary>
         public void SetKoszyk(string UserName, string Password, KoszykTypePHP Koszyk)
         {
             zaloguj(UserName, Password);
+            data.Koszyki.Clear();
             data.Koszyki[Koszyk.Nazwa] = Koszyk;
         }
 

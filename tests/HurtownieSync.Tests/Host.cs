@@ -6,7 +6,11 @@ using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using Soneta.Business;
 using Soneta.Core;
+using Soneta.CRM;
+using Soneta.Handel;
+using Soneta.Magazyny;
 using Soneta.Towary;
+using Soneta.Types;
 using telverio.HurtownieSync.Models.Enova.Config;
 using Xunit;
 
@@ -47,6 +51,90 @@ static class Host
     }
 
     public static IncomData IncomData() => new IncomData { Login = "klient", Haslo = "haslo" };
+
+    /// <summary>Runs the action and gives the add-on's log lines it wrote.</summary>
+    public static string Log(Action action)
+    {
+        var error = Console.Error;
+        var log = new StringWriter();
+        Console.SetError(log);
+        try { action(); }
+        finally { Console.SetError(error); }
+        return log.ToString();
+    }
+}
+
+/// <summary>A database with ZO, ZD and FZ definitions, the Incom contractor and an account set up for documents.</summary>
+sealed class Trade
+{
+    public readonly Session Session = Host.NewSession();
+    public readonly Kontrahent Incom = new Kontrahent { Kod = "INCOM", Nazwa = "Incom S.A." };
+    public readonly Magazyn Magazyn = new Magazyn { Symbol = "MG", Nazwa = "Główny" };
+    public readonly DefDokHandlowego DefFz = new DefDokHandlowego { Symbol = "FZ", Kategoria = KategoriaHandlowa.ZakupKrajowy };
+    public readonly Towar Brak, Transport;
+    public readonly ConfigWholesale Account;
+
+    public Trade()
+    {
+        CRMModule.GetInstance(Session).Kontrahenci.AddRow(Incom);
+        Hm.Magazyny.Magazyny.AddRow(Magazyn);
+        Hm.DefDokHandlowych.AddRow(new DefDokHandlowego { Symbol = "ZO", Kategoria = KategoriaHandlowa.ZamówienieOdbiorcy });
+        Hm.DefDokHandlowych.AddRow(new DefDokHandlowego { Symbol = "ZD", Kategoria = KategoriaHandlowa.ZamówienieDostawcy });
+        Hm.DefDokHandlowych.AddRow(DefFz);
+        Brak = Host.AddTowar(Session, "BRAK", "Brak towaru");
+        Transport = Host.AddTowar(Session, "TRANSPORT", "Transport");
+        Account = Host.Account(Session);
+        Account.DokHanFeatureId = "IncomId";
+        Account.DokHanFeatureNr = "IncomNr";
+        Account.DokHanFeatureNrZdNaZo = "NrZD";
+        Account.DokHanKontrahentGuid = Incom.Guid.ToString();
+        Account.FzSymbol = "FZ";
+        Account.FzMagazyn = "Główny";
+        Account.FzBrakTowaruKod = "BRAK";
+        Account.ZdDniTerminuPlatnosci = 14;
+        Account.ZdSposobZaplaty = "Przelew";
+        Account.ZdFeatureSposobDostawyId = "SposobDostawy";
+        Account.ZdFeatureSposobZaplatyId = "SposobZaplaty";
+        Account.ZdFeatureAdresGuid = "AdresGuid";
+        Account.ZdFeaturePointId = "PunktId";
+        Account.ZdFeaturePointRecipient = "PunktOdbiorca";
+        Account.ZdFeatureCzyTylkoKoszyk = "TylkoKoszyk";
+        Account.ZdFeatureCzyCzesciowo = "Czesciowo";
+        Account.ZdFeatureBlokada = "Blokada";
+        Account.ZdFeatureKwotaPobrania = "KwotaPobrania";
+        Account.ZdFeatureUwaga = "Uwaga";
+        Account.ZdFeatureError = "Blad";
+        Account.ZdFeatureWholesaleNetto = "HurtNetto";
+        Account.ZdFeatureWholesaleStan = "HurtStan";
+        Account.ZdFeatureEcommerceTowarId = "EcomTowarId";
+        Account.ZdFeatureEcommerceDeliveryMethod = "EcomDostawa";
+        Account.ZdFeatureEcommercePaymentMethod = "EcomPlatnosc";
+        Account.ZdFeatureEcommercePointId = "EcomPunkt";
+        Account.ZdFeaturePointRecipientEcommerceEmail = "EcomEmail";
+        Account.ZdFeaturePointRecipientEcommercePhone = "EcomTelefon";
+        Account.ZdFeaturePointRecipientEcommerceName = "EcomNazwa";
+        Account.ZoFeatureEcommerceStatusId = "EcomStatus";
+        Account.ZoEcommerceBrakTowaruKod = "BRAK";
+        Account.ZoEcommerceTransportKod = "TRANSPORT";
+    }
+
+    public HandelModule Hm => HandelModule.GetInstance(Session);
+
+    /// <summary>Adds a document of the definition with positions of (goods, quantity, price).</summary>
+    public DokumentHandlowy Doc(string symbol, params (Towar Towar, double Ilosc, decimal Cena)[] pozycje)
+    {
+        var dok = new DokumentHandlowy { Definicja = Hm.DefDokHandlowych.WgSymbolu[symbol], Magazyn = Magazyn, Kontrahent = symbol == "ZO" ? null : Incom };
+        Hm.DokHandlowe.AddRow(dok);
+        foreach (var (towar, ilosc, cena) in pozycje)
+        {
+            var pozycja = new PozycjaDokHandlowego(dok);
+            Hm.PozycjeDokHan.AddRow(pozycja);
+            pozycja.Towar = towar;
+            pozycja.Ilosc = new Quantity(ilosc, "szt");
+            pozycja.Cena = new Currency(cena, "PLN");
+        }
+        return dok;
+    }
 }
 
 /// <summary>The services stand-in started on a free port, with the add-on pointed at it.</summary>
