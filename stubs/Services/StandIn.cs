@@ -1,5 +1,5 @@
 // Stand-in for the outside servers that can't be reached here: the Incom wholesaler's SOAP web service and the
-// Allegro REST API, in one ASP.NET Core app on 127.0.0.1. Its data comes from the JSON file named on the command
+// Allegro REST API (under /api/, /apps/ and /auth/oauth/), in one ASP.NET Core app on 127.0.0.1. Its data comes from the JSON file named on the command
 // line; what the add-on sends is kept in memory.
 // Run: dotnet run --project stubs/Services -- stubs/Services/sample-data.json 5080
 using System;
@@ -20,6 +20,7 @@ namespace HurtownieSync.Services
     public class StandInData
     {
         public IncomData Incom { get; set; } = new IncomData();
+        public AllegroData Allegro { get; set; } = new AllegroData();
     }
 
     public static class StandIn
@@ -41,6 +42,7 @@ namespace HurtownieSync.Services
             builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
             builder.Services.AddSoapCore();
             builder.Services.AddSingleton(data.Incom);
+            builder.Services.AddSingleton(data.Allegro);
             builder.Services.AddSingleton<IncomService>();
 
             var app = builder.Build();
@@ -49,6 +51,7 @@ namespace HurtownieSync.Services
                 options.Path = "/NBWebServicePHP/service.svc";
                 options.SoapSerializer = SoapSerializer.DataContractSerializer;
             });
+            AllegroStandIn.Map(app, data.Allegro);
             app.Start();
             return app;
         }

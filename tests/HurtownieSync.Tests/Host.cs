@@ -52,6 +52,38 @@ static class Host
 
     public static IncomData IncomData() => new IncomData { Login = "klient", Haslo = "haslo" };
 
+    public static AllegroData AllegroData() => new AllegroData
+    {
+        ClientId = "aplikacja",
+        ClientSecret = "sekret",
+        Carriers = { new() { id = "INPOST", name = "InPost" }, new() { id = "DHL", name = "DHL" }, new() { id = "DPD", name = "DPD" }, new() { id = "OTHER" } },
+    };
+
+    /// <summary>Runs the action with the browser stand-in (stubs/bin/xdg-open) and gives the address it was asked to open.</summary>
+    public static string Opened(Action action)
+    {
+        var bin = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(bin, "stubs", "bin", "xdg-open")))
+            bin = Path.GetDirectoryName(bin);
+        var log = Path.GetTempFileName();
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(bin, "stubs", "bin") + ":" + path);
+        Environment.SetEnvironmentVariable("BROWSER_LOG", log);
+        try
+        {
+            action();
+            for (int i = 0; i < 100 && new FileInfo(log).Length == 0; i++)
+                System.Threading.Thread.Sleep(50);
+            return File.ReadAllText(log).Trim();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Environment.SetEnvironmentVariable("BROWSER_LOG", null);
+            File.Delete(log);
+        }
+    }
+
     /// <summary>Runs the action and gives the add-on's log lines it wrote.</summary>
     public static string Log(Action action)
     {
@@ -142,21 +174,27 @@ sealed class StandInServer : IDisposable
 {
     readonly WebApplication app;
 
-    public StandInServer(IncomData incom)
+    public StandInServer(IncomData incom, AllegroData allegro = null)
     {
         var file = Path.GetTempFileName();
-        File.WriteAllText(file, JsonConvert.SerializeObject(new StandInData { Incom = incom }));
+        File.WriteAllText(file, JsonConvert.SerializeObject(new StandInData { Incom = incom, Allegro = allegro ?? new AllegroData() }));
         app = StandIn.Start(file, 0);
         File.Delete(file);
         Incom = app.Services.GetRequiredService<IncomData>();
-        Environment.SetEnvironmentVariable("HURTOWNIE_INCOM_URL", StandIn.Address(app) + "/NBWebServicePHP/service.svc");
+        Allegro = app.Services.GetRequiredService<AllegroData>();
+        Address = StandIn.Address(app);
+        Environment.SetEnvironmentVariable("HURTOWNIE_INCOM_URL", Address + "/NBWebServicePHP/service.svc");
+        Environment.SetEnvironmentVariable("HURTOWNIE_ALLEGRO_URL", Address);
     }
 
     public IncomData Incom { get; }
+    public AllegroData Allegro { get; }
+    public string Address { get; }
 
     public void Dispose()
     {
         Environment.SetEnvironmentVariable("HURTOWNIE_INCOM_URL", null);
+        Environment.SetEnvironmentVariable("HURTOWNIE_ALLEGRO_URL", null);
         app.StopAsync().Wait();
     }
 }
