@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+[assembly: Worker(typeof(telverio.HurtownieSync.Workers.TowaryImportIdsWorkers), typeof(Soneta.Towary.Towary))]
+
 namespace telverio.HurtownieSync.Workers;
 
 public class TowaryImportIdsWorkers : ContextBase {

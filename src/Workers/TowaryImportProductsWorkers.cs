@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+[assembly: Worker(typeof(telverio.HurtownieSync.Workers.TowaryImportProductsWorkers), typeof(Soneta.Towary.Towary))]
+
 namespace telverio.HurtownieSync.Workers;
 
 public class TowaryImportProductsWorkers : ContextBase {

@@ -9,6 +9,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+[assembly: Worker(typeof(telverio.HurtownieSync.Workers.DokHandloweWorkers), typeof(DokHandlowe))]
+
 namespace telverio.HurtownieSync.Workers;
 
 public class DokHandloweWorkers : ContextBase {

@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+[assembly: Worker(typeof(telverio.HurtownieSync.UI.Workers.ImportPackagesIncomWorkers), typeof(DokHandlowe))]
+
 namespace telverio.HurtownieSync.UI.Workers
 {
     public class ImportPackagesIncomWorkers : ContextBase
