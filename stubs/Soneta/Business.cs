@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
@@ -42,6 +43,30 @@ namespace Soneta.Business
             if (row.ID == 0) row.ID = ++LastID;
             if (row.Guid == Guid.Empty) row.Guid = Guid.NewGuid();
         }
+
+        static readonly JsonSerializerSettings json = new JsonSerializerSettings
+        {
+            TypeNameHandling = TypeNameHandling.Auto,
+            FloatParseHandling = FloatParseHandling.Decimal,
+            NullValueHandling = NullValueHandling.Ignore,
+            Formatting = Formatting.Indented,
+            Converters = { new Newtonsoft.Json.Converters.StringEnumConverter() },
+        };
+
+        /// <summary>Opens a database saved as JSON; rows written without ID, Guid or number get them.</summary>
+        public static Database Load(string path)
+        {
+            var db = JsonConvert.DeserializeObject<Database>(File.ReadAllText(path), json);
+            var pozycje = db.DokHandlowe.SelectMany(d => d.Pozycje.Select(p => { p.Dokument = d; return p; }));
+            var rows = db.Jednostki.Concat<Row>(db.DefStawekVat).Concat(db.Magazyny).Concat(db.Kontrahenci).Concat(db.DefDokHandlowych)
+                .Concat(db.Towary).Concat(db.DokHandlowe).Concat(pozycje).Concat(db.PozRelHandlowej).ToList();
+            db.LastID = rows.Select(r => r.ID).Append(db.LastID).Max();
+            rows.ForEach(db.Register);
+            db.DokHandlowe.ForEach(d => d.NadajNumer(db));
+            return db;
+        }
+
+        public void Save(string path) => File.WriteAllText(path, JsonConvert.SerializeObject(this, json));
     }
 
     public class Login
@@ -163,6 +188,7 @@ namespace Soneta.Business
         public void WriteLine(string text) => Console.Error.WriteLine($"[{name}] {text}");
     }
 
+    [JsonObject(IsReference = true)]
     public abstract class Row
     {
         public int ID { get; set; }

@@ -68,7 +68,7 @@ namespace Soneta.Handel
         {
             base.AddRow(row);
             row.Platnosci.Add(new Platnosc());
-            row.NadajNumer();
+            row.NadajNumer(session.Login.Database);
         }
     }
 
@@ -135,9 +135,10 @@ namespace Soneta.Handel
         public DefDokHandlowego Definicja
         {
             get => definicja;
-            set { definicja = value; NadajNumer(); }
+            set { definicja = value; if (Session != null) NadajNumer(Session.Login.Database); }
         }
 
+        [JsonIgnore]
         public KategoriaHandlowa Kategoria => Definicja?.Kategoria ?? default;
         public NumerDokumentu Numer { get; set; } = new NumerDokumentu();
         public DokumentObcy Obcy { get; set; } = new DokumentObcy();
@@ -153,14 +154,15 @@ namespace Soneta.Handel
         public List<Platnosc> Platnosci { get; set; } = new List<Platnosc>();
         public List<RelacjaHandlowa> NadrzedneRelacje { get; set; } = new List<RelacjaHandlowa>();
 
+        [JsonIgnore]
         public Currency BruttoCy => new Currency(Pozycje.Sum(p => p.Cena.Value * (decimal)p.Ilosc.Value), "PLN");
 
         /// <summary>Definition symbol and the definition's running number, e.g. ZD/1.</summary>
-        internal void NadajNumer()
+        internal void NadajNumer(Database db)
         {
-            if (Session == null || Definicja == null || Numer.NumerPelny != "")
+            if (Definicja == null || Numer.NumerPelny != "")
                 return;
-            var numerowane = Session.Login.Database.DokHandlowe.Count(d => d.Definicja == Definicja && d.Numer.NumerPelny != "");
+            var numerowane = db.DokHandlowe.Count(d => d.Definicja == Definicja && d.Numer.NumerPelny != "");
             Numer.NumerPelny = $"{Definicja.Symbol}/{numerowane + 1}";
         }
 
@@ -172,6 +174,9 @@ namespace Soneta.Handel
         Towar towar;
 
         public PozycjaDokHandlowego(DokumentHandlowy dokument) => Dokument = dokument;
+
+        [JsonConstructor]
+        PozycjaDokHandlowego() { }
 
         [JsonIgnore]
         public DokumentHandlowy Dokument { get; set; }
@@ -198,6 +203,9 @@ namespace Soneta.Handel
 
         public class Kopiowania : RelacjaHandlowa
         {
+            [JsonConstructor]
+            Kopiowania() { }
+
             public Kopiowania(DefRelacjiHandlowej definicja, DokumentHandlowy nadrzedny, DokumentHandlowy podrzedny)
             {
                 Definicja = definicja;
@@ -215,6 +223,9 @@ namespace Soneta.Handel
             Nadrzedna = nadrzedna;
             Podrzedna = podrzedna;
         }
+
+        [JsonConstructor]
+        PozycjaRelacjiHandlowej() { }
 
         public RelacjaHandlowa Relacja { get; set; }
         public PozycjaDokHandlowego Nadrzedna { get; set; }
