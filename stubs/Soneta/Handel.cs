@@ -29,9 +29,7 @@ namespace Soneta.Handel
     public enum StanDokumentuHandlowego
     {
         Bufor,
-        Zatwierdzony,
-        Zablokowany,
-        Anulowany
+        Zatwierdzony
     }
 
     public enum SposobLiczeniaVAT
@@ -109,7 +107,6 @@ namespace Soneta.Handel
         public bool DefinicjaKorekty { get; set; }
         public bool Blokada { get; set; }
         public DefRelacjiHandlowej RelacjaKopiowaniaDefinicja { get; set; } = new DefRelacjiHandlowej();
-        public override string ToString() => Symbol;
     }
 
     public class DefRelacjiHandlowej
@@ -243,13 +240,8 @@ namespace Soneta.Handel.RelacjeDokumentow.Api
     /// <summary>The document being made, with the source positions that may be copied onto it.</summary>
     public class DokumentDocelowy
     {
-        internal DokumentDocelowy(DokumentHandlowy dokument, IEnumerable<PozycjaDokHandlowego> pozycje)
-        {
-            Dokument = dokument;
-            Pozycje = pozycje.ToList();
-        }
+        internal DokumentDocelowy(IEnumerable<PozycjaDokHandlowego> pozycje) => Pozycje = pozycje.ToList();
 
-        public DokumentHandlowy Dokument { get; }
         public List<PozycjaDokHandlowego> Pozycje { get; }
         internal HashSet<PozycjaDokHandlowego> Pominiete { get; } = new HashSet<PozycjaDokHandlowego>();
     }
@@ -289,7 +281,7 @@ namespace Soneta.Handel.RelacjeDokumentow.Api
                 dokument.Definicja = definicja;
                 dokument.NadrzedneRelacje.Add(new RelacjaHandlowa.Kopiowania(new DefRelacjiHandlowej { Symbol = symbolRelacji }, nadrzedny, dokument));
 
-                var docelowy = new DokumentDocelowy(dokument, nadrzedny.Pozycje);
+                var docelowy = new DokumentDocelowy(nadrzedny.Pozycje);
                 handlery?.WybierzPozycjeCallback?.Invoke(docelowy);
                 foreach (var zrodlowa in docelowy.Pozycje.Where(p => !docelowy.Pominiete.Contains(p)))
                 {

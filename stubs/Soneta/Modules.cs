@@ -54,7 +54,6 @@ namespace Soneta.Towary
     public class Jednostka : Row
     {
         public string Kod { get; set; } = "";
-        public override string ToString() => Kod;
     }
 
     public class Cena
@@ -112,7 +111,6 @@ namespace Soneta.Core
     public class DefinicjaStawkiVat : Row
     {
         public string Kod { get; set; } = "";
-        public override string ToString() => Kod;
     }
 
     public class Adres
@@ -150,7 +148,6 @@ namespace Soneta.CRM
     {
         public string Kod { get; set; } = "";
         public string Nazwa { get; set; } = "";
-        public override string ToString() => Kod;
     }
 }
 
@@ -178,7 +175,6 @@ namespace Soneta.Magazyny
     {
         public string Symbol { get; set; } = "";
         public string Nazwa { get; set; } = "";
-        public override string ToString() => Symbol;
     }
 }
 

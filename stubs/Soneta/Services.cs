@@ -73,7 +73,6 @@ namespace Soneta.Tools
 
     public enum FileStorageMode
     {
-        FileSystem,
         DataBase
     }
 
@@ -178,7 +177,6 @@ namespace Soneta.Business.UI
         public string Caption { get; }
         public string Text { get; }
         public MessageBoxInformationType Type { get; set; }
-        public override string ToString() => $"{Caption} ({Type}): {Text}";
     }
 
     public class FileDialogInfo

@@ -58,8 +58,6 @@ namespace Soneta.Types
 
     public struct FromTo
     {
-        public Date From { get; set; }
-        public Date To { get; set; }
     }
 
     public readonly struct Percent
@@ -75,7 +73,6 @@ namespace Soneta.Types
         public decimal Value { get; set; }
         public string Symbol { get; set; }
         public static implicit operator decimal(DoubleCy d) => d.Value;
-        public override string ToString() => $"{Value} {Symbol}";
     }
 
     public struct Currency
@@ -83,7 +80,6 @@ namespace Soneta.Types
         public Currency(decimal value, string symbol) { Value = value; Symbol = symbol; }
         public decimal Value { get; set; }
         public string Symbol { get; set; }
-        public override string ToString() => $"{Value} {Symbol}";
     }
 
     public struct Quantity
@@ -91,7 +87,6 @@ namespace Soneta.Types
         public Quantity(double value, string symbol) { Value = value; Symbol = symbol; }
         public double Value { get; set; }
         public string Symbol { get; set; }
-        public override string ToString() => $"{Value} {Symbol}";
     }
 
     /// <summary>Multi-line text (a document's description): set from a string, lines added with Add.</summary>
