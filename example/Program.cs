@@ -131,7 +131,8 @@ switch (args[1])
         result = SyncDokHandlowe.GenerateZd(session, Account(), null, true);
         break;
     case "13":
-        result = SyncDokHandlowe.ExportZamowienia(session, Account(), Docs() != null, Arg("blokada") == "true", Docs());
+        var selected = Docs();
+        result = SyncDokHandlowe.ExportZamowienia(session, Account(), selected != null, Arg("blokada") == "true", selected);
         break;
     case "14":
         AllegroAddParcelTrackingNumberParams parcel = null;

@@ -332,8 +332,9 @@ namespace Soneta.Business
             get
             {
                 var all = session.Login.Database.FeatureDefinitions;
-                if (!all.TryGetValue(featuresTable ?? typeof(T).Name, out var list))
-                    all[featuresTable ?? typeof(T).Name] = list = new List<FeatureDefinition>();
+                var table = featuresTable ?? typeof(T).Name;
+                if (!all.TryGetValue(table, out var list))
+                    all[table] = list = new List<FeatureDefinition>();
                 return new FeatureDefinitions(list);
             }
         }

@@ -81,10 +81,10 @@ namespace Soneta.Handel
 
         public Key<PozycjaDokHandlowego> WgTowar => new Key<PozycjaDokHandlowego>(this, p => p.Towar?.Kod);
 
+        /// <summary>A position is kept on its document (the rows read from there), numbered after its last one.</summary>
         public override void AddRow(PozycjaDokHandlowego row)
         {
-            session.Login.Database.Register(row);
-            row.Session = session;
+            base.AddRow(row);
             row.Lp = row.Dokument.Pozycje.Count + 1;
             row.Dokument.Pozycje.Add(row);
         }
