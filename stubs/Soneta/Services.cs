@@ -191,8 +191,7 @@ namespace Soneta.Business.UI
         None = 0,
         SingleSession = 1,
         ConfirmSave = 2,
-        Progress = 4,
-        ReadOnlySession = 8
+        Progress = 4
     }
 
     public enum ActionIcon

@@ -29,7 +29,7 @@ namespace telverio.HurtownieSync.UI.Workers
         }
 
         [Action("Hurtownie/Importuj Przesyłki INCOM",
-            Mode = ActionMode.None | ActionMode.ReadOnlySession | ActionMode.Progress | ActionMode.SingleSession,
+            Mode = ActionMode.None | ActionMode.ConfirmSave | ActionMode.Progress | ActionMode.SingleSession,
             Icon = ActionIcon.Display,
             Priority = 90000)]
         public object ImportPackages()
