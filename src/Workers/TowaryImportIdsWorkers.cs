@@ -28,7 +28,7 @@ public class TowaryImportIdsWorkers : ContextBase {
             try {
                     if (@params.WholesaleName == "Wszystkie") {
                             string logs = "";
-                            foreach (ConfigWholesale configWholesale in configWholesales) {
+                            foreach (ConfigWholesale configWholesale in WorkersTools.AddConfigWholesalesToCx(Context)) {
                                     using (Session otherSession = Session.Login.CreateSession(true, false)) {
                                             logs += SyncTowary.ImportIds(otherSession, configWholesale,
                                                                         @params.IterationType,
@@ -40,7 +40,7 @@ public class TowaryImportIdsWorkers : ContextBase {
                             return Tools.GetMbox("Synchronizacja hurtowni...", logs, MessageBoxInformationType.Information);
                     }
 
-                    ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                    ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                     return SyncTowary.ImportIds(Session, configWholesaleToUse,
                                                 @params.IterationType,
@@ -56,6 +56,6 @@ public class TowaryImportIdsWorkers : ContextBase {
     public static bool IsVisibleImportIds(Context cx) {
             configWholesales = WorkersTools.AddConfigWholesalesToCx(cx);
 
-            return configWholesales.Count > 0;
+            return WorkersTools.AddConfigWholesalesToCx(cx).Count > 0;
         }
 }

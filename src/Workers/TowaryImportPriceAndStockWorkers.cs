@@ -28,7 +28,7 @@ public class TowaryImportPriceAndStockWorkers : ContextBase {
         try {
             if (@params.WholesaleName == "Wszystkie") {
                 string logs = "";
-                foreach (ConfigWholesale configWholesale in configWholesales) {
+                foreach (ConfigWholesale configWholesale in WorkersTools.AddConfigWholesalesToCx(Context)) {
                     using (Session otherSession = Session.Login.CreateSession(true, false)) {
                         logs += SyncTowary.ImportPriceAndStock(otherSession, configWholesale, @params.IterationType).Text + "\r\n";
                     }
@@ -37,7 +37,7 @@ public class TowaryImportPriceAndStockWorkers : ContextBase {
                 return Tools.GetMbox("Synchronizacja hurtowni...", logs, MessageBoxInformationType.Information);
             }
 
-            ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+            ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
             return SyncTowary.ImportPriceAndStock(Session, configWholesaleToUse, @params.IterationType);
         }
@@ -50,6 +50,6 @@ public class TowaryImportPriceAndStockWorkers : ContextBase {
     public static bool IsVisibleImportPriceAndStock(Context cx) {
         configWholesales = WorkersTools.AddConfigWholesalesToCx(cx);
 
-        return configWholesales.Count > 0;
+        return WorkersTools.AddConfigWholesalesToCx(cx).Count > 0;
     }
 }

@@ -28,7 +28,7 @@ public class TowaryImportProductsWorkers : ContextBase {
         try {
             if (@params.WholesaleName == "Wszystkie") {
                 string logs = "";
-                foreach (ConfigWholesale configWholesale in configWholesales) {
+                foreach (ConfigWholesale configWholesale in WorkersTools.AddConfigWholesalesToCx(Context)) {
                     using (Session otherSession = Session.Login.CreateSession(true, false)) {
                         logs += SyncTowary.Import(otherSession, configWholesale, @params.ProductIdsArray).Text + "\r\n";
                     }
@@ -37,7 +37,7 @@ public class TowaryImportProductsWorkers : ContextBase {
                 return Tools.GetMbox("Synchronizacja hurtowni...", logs, MessageBoxInformationType.Information);
             }
 
-            ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+            ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
             return SyncTowary.Import(Session, configWholesaleToUse, @params.ProductIdsArray);
         }
@@ -50,6 +50,6 @@ public class TowaryImportProductsWorkers : ContextBase {
     public static bool IsVisibleImportProducts(Context cx) {
         configWholesales = WorkersTools.AddConfigWholesalesToCx(cx);
 
-        return configWholesales.Count > 0;
+        return WorkersTools.AddConfigWholesalesToCx(cx).Count > 0;
     }
 }

@@ -52,6 +52,15 @@ public class WorkersTests
         Assert.True(TowaryImportPriceAndStockWorkers.IsVisibleImportPriceAndStock(View(null)));
         Assert.True(TowaryImportProductsWorkers.IsVisibleImportProducts(View(null)));
 
+        // Another database's check in between: each view still shows by its own database's accounts.
+        var otherView = new Context(Host.NewSession());
+        otherView.Set(KategoriaHandlowa.ZD);
+        Assert.False(DokHandloweWorkers.IsVisibleUpdateZamowienia(otherView));
+        Assert.True(DokHandloweWorkers.IsVisibleImportInvoices(View(KategoriaHandlowa.ZD)));
+        Assert.True(DokHandloweWorkers.IsVisibleCopyPointRecipientFromEcommerce(View(KategoriaHandlowa.ZD)));
+        Assert.True(DokHandloweWorkers.IsVisibleUpdateZamowienia(View(KategoriaHandlowa.ZD)));
+        Assert.False(DokHandloweWorkers.IsVisibleImportInvoices(otherView));
+
         foreach (var worker in addOn.GetCustomAttributes<WorkerAttribute>().Select(w => w.WorkerType))
         {
             var refusal = Assert.Throws<TargetInvocationException>(() => Activator.CreateInstance(worker, View(KategoriaHandlowa.ZD)));

@@ -68,7 +68,7 @@ public class AllegroAutoWorkers : ContextBase {
                                 return Tools.GetMbox("Synchronizacja hurtowni...", "Należy wybrać hurtownię.", MessageBoxInformationType.Error);
                         }
 
-                        ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                        ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                         return SyncDokHandlowe.AllegroAddParcelTrackingNumber(Session, Dokumenty, null, configWholesaleToUse);
                 }
@@ -81,7 +81,7 @@ public class AllegroAutoWorkers : ContextBase {
         public static bool IsVisibleAllegroAddParcelTrackingNumberAuto(Context cx) {
             configWholesales = WorkersTools.AddConfigWholesalesToCx(cx);
 
-            return configWholesales.Count() > 0 &&
+            return WorkersTools.AddConfigWholesalesToCx(cx).Count() > 0 &&
                    WorkersTools.IsCorrectView(cx, new KategoriaHandlowa[] { KategoriaHandlowa.ZamówienieOdbiorcy });
         }
 }

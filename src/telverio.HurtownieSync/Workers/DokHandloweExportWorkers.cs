@@ -34,7 +34,7 @@ public class DokHandloweExportWorkers : ContextBase {
                                 return Tools.GetMbox("Synchronizacja hurtowni...", "Należy wybrać hurtownię.", MessageBoxInformationType.Error);
                         }
 
-                        ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                        ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                         return SyncDokHandlowe.ExportZamowienia(Session, configWholesaleToUse, true, @params.IsSetBlokada, Dokumenty);
                 }
@@ -47,7 +47,7 @@ public class DokHandloweExportWorkers : ContextBase {
         public static bool IsVisibleExportZamowienia(Context cx) {
             configWholesales = WorkersTools.AddConfigWholesalesToCx(cx);
 
-            return configWholesales.Count() > 0 &&
+            return WorkersTools.AddConfigWholesalesToCx(cx).Count() > 0 &&
                    WorkersTools.IsCorrectView(cx, new KategoriaHandlowa[] { KategoriaHandlowa.WZ, KategoriaHandlowa.ZD });
         }
 }

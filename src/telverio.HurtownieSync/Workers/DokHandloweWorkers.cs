@@ -41,7 +41,7 @@ public class DokHandloweWorkers : ContextBase {
         public static bool IsVisibleUpdateZamowienia(Context cx) {
             configWholesales = WorkersTools.AddConfigWholesalesToCx(cx);
 
-            return configWholesales.Count() > 0 &&
+            return WorkersTools.AddConfigWholesalesToCx(cx).Count() > 0 &&
                    WorkersTools.IsCorrectView(cx, new KategoriaHandlowa[] { KategoriaHandlowa.WZ, KategoriaHandlowa.ZD });
         }
 
@@ -61,7 +61,7 @@ public class DokHandloweWorkers : ContextBase {
         }
 
         public static bool IsVisibleImportInvoices(Context cx) =>
-            configWholesales.Count() > 0 &&
+            WorkersTools.AddConfigWholesalesToCx(cx).Count() > 0 &&
             WorkersTools.IsCorrectView(cx, new KategoriaHandlowa[] { KategoriaHandlowa.WZ, KategoriaHandlowa.ZD });
 
 
@@ -80,7 +80,7 @@ public class DokHandloweWorkers : ContextBase {
         }
 
         public static bool IsVisibleGenerateZd(Context cx) =>
-            configWholesales.Count() > 0 &&
+            WorkersTools.AddConfigWholesalesToCx(cx).Count() > 0 &&
             WorkersTools.IsCorrectView(cx, new KategoriaHandlowa[] { KategoriaHandlowa.PZ, });
 
         [Action("Hurtownie/Wstaw adres z ecommerce",
@@ -98,7 +98,7 @@ public class DokHandloweWorkers : ContextBase {
         }
 
         public static bool IsVisibleCopyPointRecipientFromEcommerce(Context cx) =>
-            configWholesales.Count() > 0 &&
+            WorkersTools.AddConfigWholesalesToCx(cx).Count() > 0 &&
             WorkersTools.IsCorrectView(cx, new KategoriaHandlowa[] { KategoriaHandlowa.ZD, });
 
 
@@ -118,7 +118,7 @@ public class DokHandloweWorkers : ContextBase {
         }
 
         public static bool IsVisibleGenerateZdAndCopyPointRecipientFromEcommerce(Context cx) =>
-            configWholesales.Count() > 0 &&
+            WorkersTools.AddConfigWholesalesToCx(cx).Count() > 0 &&
             WorkersTools.IsCorrectView(cx, new KategoriaHandlowa[] { KategoriaHandlowa.PZ, });
 
         #region methods
@@ -128,7 +128,7 @@ public class DokHandloweWorkers : ContextBase {
                         return Tools.GetMbox("Synchronizacja hurtowni...", "Należy wybrać hurtownię.", MessageBoxInformationType.Error);
                 }
 
-                ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                 return SyncDokHandlowe.UpdateZamowienia(Session, configWholesaleToUse, Dokumenty);
 
@@ -137,7 +137,7 @@ public class DokHandloweWorkers : ContextBase {
         private MessageBoxInformation importInvoices(bool isOnlySelectedMode = false) {
                 if (@params.WholesaleName == "Wszystkie") {
                         string logs = "";
-                        foreach (ConfigWholesale configWholesale in configWholesales) {
+                        foreach (ConfigWholesale configWholesale in WorkersTools.AddConfigWholesalesToCx(Context)) {
                                 using (Session otherSession = Session.Login.CreateSession(true, false)) {
                                         logs += SyncDokHandlowe.ImportInvoices(otherSession, configWholesale).Text + "\r\n";
                                 }
@@ -146,7 +146,7 @@ public class DokHandloweWorkers : ContextBase {
                         return Tools.GetMbox("Synchronizacja hurtowni...", logs, MessageBoxInformationType.Information);
                 }
                 else {
-                        ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                        ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                         return SyncDokHandlowe.ImportInvoices(Session, configWholesaleToUse);
                 }
@@ -156,7 +156,7 @@ public class DokHandloweWorkers : ContextBase {
         private MessageBoxInformation generateZd(bool isOnlySelectedMode = false) {
                 if (@params.WholesaleName == "Wszystkie") {
                         string logs = "";
-                        foreach (ConfigWholesale configWholesale in configWholesales) {
+                        foreach (ConfigWholesale configWholesale in WorkersTools.AddConfigWholesalesToCx(Context)) {
                                 using (Session otherSession = Session.Login.CreateSession(true, false)) {
                                         logs += SyncDokHandlowe.GenerateZd(otherSession, configWholesale, Dokumenty, false).Text + "\r\n";
                                 }
@@ -164,7 +164,7 @@ public class DokHandloweWorkers : ContextBase {
 
                         return Tools.GetMbox("Synchronizacja hurtowni...", logs, MessageBoxInformationType.Information);
                 } else {
-                        ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                        ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                         return SyncDokHandlowe.GenerateZd(Session, configWholesaleToUse, Dokumenty, false);
                 }
@@ -175,7 +175,7 @@ public class DokHandloweWorkers : ContextBase {
                         return Tools.GetMbox("Synchronizacja hurtowni...", "Należy wybrać hurtownię.", MessageBoxInformationType.Warning);
                 }
 
-                ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                 return SyncDokHandlowe.CopyPointRecipientFromEcommerceForSelected(Session, configWholesaleToUse, Dokumenty);
         }
@@ -185,7 +185,7 @@ public class DokHandloweWorkers : ContextBase {
                         return Tools.GetMbox("Synchronizacja hurtowni...", "Należy wybrać hurtownię.", MessageBoxInformationType.Warning);
                 }
 
-                ConfigWholesale configWholesaleToUse = configWholesales.Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
+                ConfigWholesale configWholesaleToUse = WorkersTools.AddConfigWholesalesToCx(Context).Where(ca => ca.Name == @params.WholesaleName).FirstOrDefault();
 
                 return SyncDokHandlowe.GenerateZd(Session, configWholesaleToUse, null, true);
         }
