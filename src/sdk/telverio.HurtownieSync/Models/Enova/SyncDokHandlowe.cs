@@ -259,7 +259,7 @@ public class SyncDokHandlowe
             {
                 var relacjeService = hm.Session.GetRequiredService<IRelacjeService>();
                 var docs = new[] { zamowienie };
-                var setka = "ZK";
+                var setka = configWholesale.FzSymbol;
 
                 var hendlery = new HandlerSet
                 {
