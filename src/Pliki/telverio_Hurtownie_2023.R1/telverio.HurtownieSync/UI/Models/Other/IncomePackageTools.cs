@@ -64,7 +64,7 @@ namespace telverio.HurtownieSync.UI.Models.Other
                 }
             }
             catch
-            { }
+            { throw; }
             plikWynikowy.GetColumnName(columnValue);
             plikWynikowy.RowValue = rd;
 
@@ -76,10 +76,12 @@ namespace telverio.HurtownieSync.UI.Models.Other
             List<IncomePackage> result = new List<IncomePackage>();
             foreach (var rowItem in RowValue)
             {
+                if (string.IsNullOrWhiteSpace(rowItem))
+                    continue;
                 var splitStr = rowItem.Split(';');
                 IncomePackage incomePackage = new IncomePackage();
                 var propInfo = incomePackage.GetType().GetProperties();
-                for (int i = 0; i < ColumnName.Count; i++)
+                for (int i = 0; i < ColumnName.Count && i < splitStr.Length; i++)
                 {
                     foreach (PropertyInfo property in propInfo)
                     {
