@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -44,7 +43,5 @@ public class PackagesFileTests
         public BrokenStream(byte[] bytes) : base(bytes) { }
         public override int Read(byte[] buffer, int offset, int count) =>
             Position > 0 ? throw new IOException("Odczyt przerwany.") : base.Read(buffer, offset, count);
-        public override int Read(Span<byte> buffer) =>
-            Position > 0 ? throw new IOException("Odczyt przerwany.") : base.Read(buffer);
     }
 }
