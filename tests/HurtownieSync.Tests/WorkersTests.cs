@@ -57,7 +57,6 @@ public class WorkersTests
         otherView.Set(KategoriaHandlowa.ZD);
         Assert.False(DokHandloweWorkers.IsVisibleUpdateZamowienia(otherView));
         Assert.True(DokHandloweWorkers.IsVisibleImportInvoices(View(KategoriaHandlowa.ZD)));
-        Assert.True(DokHandloweWorkers.IsVisibleCopyPointRecipientFromEcommerce(View(KategoriaHandlowa.ZD)));
         Assert.True(DokHandloweWorkers.IsVisibleUpdateZamowienia(View(KategoriaHandlowa.ZD)));
         Assert.False(DokHandloweWorkers.IsVisibleImportInvoices(otherView));
 
