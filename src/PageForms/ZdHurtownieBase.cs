@@ -74,7 +74,7 @@ namespace telverio.HurtownieSync.PageForms
         public bool IsVisible()
         {
             return this.configWholesale != null &&
-                (int)Zd.Definicja.Kategoria == 303;
+                Zd.Definicja.Kategoria == KategoriaHandlowa.ZamówienieDostawcy;
         }
         public string ZdFeatureSposobDostawyId
         {

@@ -9,7 +9,7 @@ namespace telverio.HurtownieSync.Models.Helpers
 		{
 			BasicHttpBinding binding = new BasicHttpBinding();
 			binding.Name = "serviceBinding";
-			binding.MaxReceivedMessageSize = 2147483647;
+			binding.MaxReceivedMessageSize = int.MaxValue;
 			string targetUrl = System.Environment.GetEnvironmentVariable("HURTOWNIE_INCOM_URL") ?? "https://online.incom.pl/NBWebServicePHP/service.svc?wsdl";
 			binding.Security.Mode = targetUrl.StartsWith("http://") ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport;
 
