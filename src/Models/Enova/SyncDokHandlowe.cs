@@ -366,7 +366,7 @@ public class SyncDokHandlowe
         DokumentHandlowy fz,
         Towar towar,
         TransformResponseInvoice invoice,
-        TransformResponseInvoicePosition invoicePostion,
+        TransformResponseInvoicePosition invoicePosition,
         ConfigWholesale configWholesale,
         HandelModule hm,
         out bool isUpdatePosition)
@@ -375,7 +375,7 @@ public class SyncDokHandlowe
         if (isUpdate)
         {
             var condition = new FieldCondition.Equal("Dokument.ID", fz.ID)
-                          & new FieldCondition.Equal("Lp", invoicePostion.lp);
+                          & new FieldCondition.Equal("Lp", invoicePosition.lp);
 
             var pozycja = hm.PozycjeDokHan.WgTowar[condition].FirstOrDefault();
             isUpdatePosition = pozycja != null;
@@ -1099,14 +1099,14 @@ public class SyncDokHandlowe
                 var feaEmail = dokumentZd.Features.GetString(configWholesale.ZdFeaturePointRecipientEcommerceEmail);
                 var feaName = dokumentZd.Features.GetString(configWholesale.ZdFeaturePointRecipientEcommerceName);
 
-                var prefix48Removed = false;
+                var isForeignPhone = false;
                 var feaPhone = dokumentZd.Features.GetString(configWholesale.ZdFeaturePointRecipientEcommercePhone);
                 //w ecommerce telefony zaczynają się od polskiego prefiksu +48 i sprzedawca nie musi to zmieniać
                 //jeżeli numer nie jest polski, to należy go ręcznie popawić
                 if (feaPhone.StartsWith("+"))
                 {
                     if (feaPhone.StartsWith("+48")) feaPhone = feaPhone.Replace("+48", "");
-                    else prefix48Removed = true;
+                    else isForeignPhone = true;
                 }
 
                 using (var t = session.Logout(true))
@@ -1117,7 +1117,7 @@ public class SyncDokHandlowe
                     t.Commit();
                 }
 
-                if (prefix48Removed)
+                if (isForeignPhone)
                 {
                     session.InvokeChanged();
 

@@ -143,9 +143,9 @@ namespace telverio.HurtownieSync.Models.Helpers
                 return null;
             }
 
-            var nopeEmptyArr = array.Select(id => id.Trim()).Where(id => !string.IsNullOrEmpty(id)).ToArray();
+            var notEmptyArr = array.Select(id => id.Trim()).Where(id => !string.IsNullOrEmpty(id)).ToArray();
 
-            return nopeEmptyArr.Length == 0 ? null : nopeEmptyArr;
+            return notEmptyArr.Length == 0 ? null : notEmptyArr;
         }
 
         #endregion

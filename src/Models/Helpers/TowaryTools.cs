@@ -55,7 +55,7 @@ namespace telverio.HurtownieSync.Models.Helpers
         {
             HandelModule handel = HandelModule.GetInstance(session);
             Towar towar = null;
-            string feautreStr = "";
+            string featureStr = "";
 
             switch (mappingProductsType)
             {
@@ -63,7 +63,7 @@ namespace telverio.HurtownieSync.Models.Helpers
                     if (!string.IsNullOrEmpty(product.ean))
                     {
                         towar = handel.Towary.Towary.WgEAN[product.ean.Trim()].FirstOrDefault();
-                        feautreStr = $"z EAN: '{product.ean}'";
+                        featureStr = $"z EAN: '{product.ean}'";
                     }
                     break;
                 case MappingProductsType.SymbolProducenta:
@@ -72,21 +72,21 @@ namespace telverio.HurtownieSync.Models.Helpers
                         towar = handel.Towary.Towary.WgNazwy.Where(
                             t => t.Features.GetString(symbolProducentaFeature) == product.producer_symbol.Trim()
                         ).FirstOrDefault();
-                        feautreStr = $"z cechą '{symbolProducentaFeature}' mającą wartość: '{product.producer_symbol}'";
+                        featureStr = $"z cechą '{symbolProducentaFeature}' mającą wartość: '{product.producer_symbol}'";
                     }
                     break;
                 case MappingProductsType.Nazwa:
                     if (!string.IsNullOrEmpty(product.name))
                     {
                         towar = handel.Towary.Towary.WgNazwy[product.name.Trim()].FirstOrDefault();
-                        feautreStr = $"z nazwą: '{product.name}'";
+                        featureStr = $"z nazwą: '{product.name}'";
                     }
                     break;
             }
             if (towar == null && throwExceptionWhenNotFinded)
             {
                 throw new WithoutStackException(
-                    $"Nie znaleziono towaru {feautreStr} (ID: {product.id})."
+                    $"Nie znaleziono towaru {featureStr} (ID: {product.id})."
                 );
             }
 

@@ -30,7 +30,7 @@ namespace telverio.HurtownieSync.Models.Transforms
             List<TransformResponseInvoice> res = new List<TransformResponseInvoice>();
             foreach(var ri in responseInvoices)
             {
-                var uri = new TransformResponseInvoice()
+                var invoice = new TransformResponseInvoice()
                 {
                     id = ri.Numer,
                     number = ri.Numer,
@@ -49,7 +49,7 @@ namespace telverio.HurtownieSync.Models.Transforms
                         double stawkaVAT = double.TryParse(rip.StawkaVAT, out stawkaVAT) ? stawkaVAT : 0;
                         priceBrutto = stawkaVAT > 0 ? price * (decimal)(1 + stawkaVAT / 100) : price;
                     }
-                    uri.positions.Add(new TransformResponseInvoicePosition()
+                    invoice.positions.Add(new TransformResponseInvoicePosition()
                     {
                         lp = rip.Lp,
                         product_id = rip.Towar,
@@ -58,7 +58,7 @@ namespace telverio.HurtownieSync.Models.Transforms
                         price_brutto = priceBrutto
                     });
                 }
-                res.Add(uri);
+                res.Add(invoice);
             }
             return res;
         }

@@ -116,9 +116,9 @@ namespace telverio.HurtownieSync.UI.Models.Allegro
             var url = entryPoint + "device";
 
             byte[] byteArray = Encoding.UTF8.GetBytes(clientId + ":" + clientSecret);
-            var base64ClientDats = Convert.ToBase64String(byteArray);
+            var base64ClientData = Convert.ToBase64String(byteArray);
 
-            var response = makeRequest(session, url, AllegroRequestMethod.POST, null, base64ClientDats, clientId);
+            var response = makeRequest(session, url, AllegroRequestMethod.POST, null, base64ClientData, clientId);
             checkAllegroError(response);
 
             return JsonConvert.DeserializeObject<ResponseAllegroAuthDevice>(response);
@@ -134,9 +134,9 @@ namespace telverio.HurtownieSync.UI.Models.Allegro
             var url = entryPoint + "token?grant_type=urn:ietf:params:oauth:grant-type:device_code&device_code=" + deviceCode;
 
             byte[] byteArray = Encoding.UTF8.GetBytes(clientId + ":" + clientSecret);
-            var base64ClientDats = Convert.ToBase64String(byteArray);
+            var base64ClientData = Convert.ToBase64String(byteArray);
 
-            var response = makeRequest(session, url, AllegroRequestMethod.POST, null, base64ClientDats);
+            var response = makeRequest(session, url, AllegroRequestMethod.POST, null, base64ClientData);
             checkAllegroError(response);
 
             return JsonConvert.DeserializeObject<ResponseAllegroAuthToken>(response);
@@ -154,9 +154,9 @@ namespace telverio.HurtownieSync.UI.Models.Allegro
             var url = entryPoint + "token?grant_type=refresh_token&refresh_token=" + tokenOld.refresh_token ;
 
             byte[] byteArray = Encoding.UTF8.GetBytes(clientId + ":" + clientSecret);
-            var base64ClientDats = Convert.ToBase64String(byteArray);
+            var base64ClientData = Convert.ToBase64String(byteArray);
 
-            var response = makeRequest(session, url, AllegroRequestMethod.POST, null, base64ClientDats);
+            var response = makeRequest(session, url, AllegroRequestMethod.POST, null, base64ClientData);
             checkAllegroError(response);
 
             return JsonConvert.DeserializeObject<ResponseAllegroAuthToken>(response);

@@ -36,7 +36,7 @@ namespace telverio.HurtownieSync.UI.Models.Other
             if(stream == null) return plikWynikowy;
             try
             {
-                bool columNameIsAdd = false;
+                bool columnNameIsAdded = false;
                 using (var sr = new StreamReader(stream, kodowanie))
                 {
                     string line = "";
@@ -46,10 +46,10 @@ namespace telverio.HurtownieSync.UI.Models.Other
                         {
                             //do nothing
                         }
-                        else if (!columNameIsAdd)
+                        else if (!columnNameIsAdded)
                         {
                             columnValue = line;
-                            columNameIsAdd = true;
+                            columnNameIsAdded = true;
                         }
                         else
                         {

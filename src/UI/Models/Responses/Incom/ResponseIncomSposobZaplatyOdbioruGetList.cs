@@ -19,8 +19,8 @@ namespace telverio.HurtownieSync.UI.Models.Responses.Incom
 
         public static List<ResponseIncomSposobZaplatyOdbioruGetList> GetAllSposobyZaplatyOdbioru(ConfigWholesale configWholesale, bool isOdbior)
         {
-            ServiceNetBasePHPClient clinet = SoapTools.GetSoapClient();
-            List<SposobZaplatyOdbioruTypePHP> list = clinet.GetSposobZaplatyOdbioruList(configWholesale.ApiClientId, configWholesale.ApiClientSecret).SposobZaplatyOdbioru;
+            ServiceNetBasePHPClient client = SoapTools.GetSoapClient();
+            List<SposobZaplatyOdbioruTypePHP> list = client.GetSposobZaplatyOdbioruList(configWholesale.ApiClientId, configWholesale.ApiClientSecret).SposobZaplatyOdbioru;
             string[] sposobyTab = new string[0];
             if (isOdbior)
             {
