@@ -259,14 +259,13 @@ public class SyncDokHandlowe
             {
                 var relacjeService = hm.Session.GetRequiredService<IRelacjeService>();
                 var docs = new[] { zamowienie };
-                var setka = configWholesale.FzSymbol;
 
                 var hendlery = new HandlerSet
                 {
                     WybierzPozycjeCallback = wyborPozycjiCallback
                 };
 
-                fz = relacjeService.NowyPodrzednyIndywidualny(docs, setka, null, hendlery).FirstOrDefault();
+                fz = relacjeService.NowyPodrzednyIndywidualny(docs, configWholesale.FzSymbol, null, hendlery).FirstOrDefault();
             }
         }
 

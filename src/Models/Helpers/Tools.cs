@@ -76,7 +76,7 @@ namespace telverio.HurtownieSync.Models.Helpers
                     month = DateTime.Now.Month.ToString("00"),
                     day = DateTime.Now.Day.ToString("00"),
                     dateString = $"{year}{month}{day}";
-            string dateLog = DateTime.Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString() + " ==> ";
+            string dateLog = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + " ==> ";
             int retryCount = 3, retryInterval = 500;
             for (int retryCounter = 1; retryCounter <= retryCount; retryCounter++)
             {
@@ -111,7 +111,7 @@ namespace telverio.HurtownieSync.Models.Helpers
             string progressStr = string.Empty;
             if (total != null && total > 0)
             {
-                double percent = Math.Round((double)((double)transformed / (double)total * 100), 0);
+                double percent = Math.Round((double)transformed / (double)total * 100, 0);
                 progressStr = $"/{total} ({percent}%)";
             }
 

@@ -131,7 +131,7 @@ namespace telverio.HurtownieSync.Models.InsertUpdate.Incom
 			var koszyk = new KoszykTypePHP()
 			{
 				Nazwa = nazwaKoszyka,
-				KoszykPozycje = koszykPozycje.ToList()
+				KoszykPozycje = koszykPozycje
 			};
 
 			soapClient.SetKoszyk(configWholesale.ApiClientId, configWholesale.ApiClientSecret, koszyk);

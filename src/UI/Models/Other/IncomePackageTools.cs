@@ -34,37 +34,32 @@ namespace telverio.HurtownieSync.UI.Models.Other
             List<string> rd = new List<string>();
             string columnValue = "";
             if(stream == null) return plikWynikowy;
-            try
+            bool columnNameIsAdded = false;
+            using (var sr = new StreamReader(stream, kodowanie))
             {
-                bool columnNameIsAdded = false;
-                using (var sr = new StreamReader(stream, kodowanie))
+                string line = "";
+                while ((line = sr.ReadLine()) != null)
                 {
-                    string line = "";
-                    while ((line = sr.ReadLine()) != null)
+                    if (line.StartsWith("SPECYFIKACJA"))
                     {
-                        if (line.StartsWith("SPECYFIKACJA"))
+                        //do nothing
+                    }
+                    else if (!columnNameIsAdded)
+                    {
+                        columnValue = line;
+                        columnNameIsAdded = true;
+                    }
+                    else
+                    {
+                        if (line.StartsWith("AWIZACJA"))
                         {
-                            //do nothing
+                            break;
                         }
-                        else if (!columnNameIsAdded)
-                        {
-                            columnValue = line;
-                            columnNameIsAdded = true;
-                        }
-                        else
-                        {
-                            if (line.StartsWith("AWIZACJA"))
-                            {
-                                break;
-                            }
 
-                            rd.Add(line);
-                        }
+                        rd.Add(line);
                     }
                 }
             }
-            catch
-            { throw; }
             plikWynikowy.GetColumnName(columnValue);
             plikWynikowy.RowValue = rd;
 

@@ -46,7 +46,7 @@ namespace telverio.HurtownieSync.UI.Models.Params
         {
             if (carriersArray == null)
             {
-                carriersArray = AllegroApi.GetOrderCarriers(Session).ToArray();
+                carriersArray = AllegroApi.GetOrderCarriers(Session);
             }
             return carriersArray;
         }

@@ -21,7 +21,7 @@ namespace telverio.HurtownieSync.UI.Models.Responses.Incom
         {
             ServiceNetBasePHPClient client = SoapTools.GetSoapClient();
             List<SposobZaplatyOdbioruTypePHP> list = client.GetSposobZaplatyOdbioruList(configWholesale.ApiClientId, configWholesale.ApiClientSecret).SposobZaplatyOdbioru;
-            string[] sposobyTab = new string[0];
+            string[] sposobyTab;
             if (isOdbior)
             {
                 sposobyTab = list.Select(s => s.SposóbOdbioru).ToArray();
