@@ -76,9 +76,9 @@ namespace telverio.HurtownieSync.UI.Models.Allegro
 
         public static string GetEntryPoint(Session session, AllegroEntryPointType type)
         {
-            var standInUrl = Environment.GetEnvironmentVariable("HURTOWNIE_ALLEGRO_URL");
-            if (!string.IsNullOrEmpty(standInUrl))
-                return standInUrl.TrimEnd('/') + new[] { "/api/", "/apps/", "/auth/oauth/" }[(int)type];
+            var baseUrl = Environment.GetEnvironmentVariable("HURTOWNIE_ALLEGRO_URL");
+            if (!string.IsNullOrEmpty(baseUrl))
+                return baseUrl.TrimEnd('/') + new[] { "/api/", "/apps/", "/auth/oauth/" }[(int)type];
             var isSandbox = ConfigMain.GetAllegroIsSandbox(session);
             if (isSandbox)
             {
