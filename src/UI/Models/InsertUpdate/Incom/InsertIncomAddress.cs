@@ -40,7 +40,7 @@ namespace telverio.HurtownieSync.UI.Models.InsertUpdate.Incom
             {
                 throw new Exception($"Dokument ma pusty kod pocztowy w adresie.");
             }
-            if (string.IsNullOrEmpty(ulica))
+            if (string.IsNullOrWhiteSpace(ulica))
             {
                 throw new Exception($"Dokument ma pustą ulicę w adresie.");
             }
