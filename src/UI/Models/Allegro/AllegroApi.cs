@@ -16,7 +16,7 @@ namespace telverio.HurtownieSync.UI.Models.Allegro
     {
         private static string makeRequest(Session session, string url, AllegroRequestMethod method, object body = null, string base64BasicAuthorization = null, string formUrlEncodedClientId = null)
         {
-            var httpClient = new HttpClient();
+            using var httpClient = new HttpClient();
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12 | System.Net.SecurityProtocolType.Tls13;
 
             // header - access token
@@ -50,7 +50,7 @@ namespace telverio.HurtownieSync.UI.Models.Allegro
 
             // Get response
             var uri = new Uri(url);
-            var response = getResponse(httpClient, uri, method, bodyContentUrl);
+            using var response = getResponse(httpClient, uri, method, bodyContentUrl);
             return response.Content.ReadAsStringAsync().Result;
         }
 
