@@ -13,7 +13,7 @@ namespace telverio.HurtownieSync.Models.InsertUpdate.Incom
 	{
 		public static string SetZamowienieV4(ConfigWholesale configWholesale, DokumentHandlowy zamowienie, bool isSetBlokada)
 		{
-			var soapClient = SoapTools.GetSoapClient();
+			using var soapClient = SoapTools.GetSoapClient();
 
 			var koszykNazwa = $"Zamówienie-{zamowienie.Numer}";
 			var czyTylkoKoszyk = zamowienie.Features.GetBool(configWholesale.ZdFeatureCzyTylkoKoszyk);
