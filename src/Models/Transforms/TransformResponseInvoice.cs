@@ -43,7 +43,7 @@ namespace telverio.HurtownieSync.Models.Transforms
                 foreach (var rip in ri.FakturaPozycje)
                 {
                     decimal price = rip.Cena ?? 0;
-                    decimal priceBrutto = 0;
+                    decimal priceBrutto = price;
                     if (!string.IsNullOrEmpty(rip.StawkaVAT))
                     {
                         double stawkaVAT = double.TryParse(rip.StawkaVAT, out stawkaVAT) ? stawkaVAT : 0;
