@@ -89,7 +89,7 @@ namespace telverio.HurtownieSync.PageForms
                     ? null
                     : sposobyDostawy.Where(sd => sd.id == ZdFeatureSposobDostawyId).FirstOrDefault();
             }
-            set { ZdFeatureSposobDostawyId = value.id; }
+            set { ZdFeatureSposobDostawyId = value?.id ?? string.Empty; }
         }
         public IHaveIdAndName[] GetListZdFeatureSposobDostawy()
         {
@@ -108,7 +108,7 @@ namespace telverio.HurtownieSync.PageForms
                     ? null
                     : sposobyZaplaty.Where(sd => sd.id == ZdFeatureSposobZaplatyId).FirstOrDefault();
             }
-            set { ZdFeatureSposobZaplatyId = value.id; }
+            set { ZdFeatureSposobZaplatyId = value?.id ?? string.Empty; }
         }
         public IHaveIdAndName[] GetListZdFeatureSposobZaplaty()
         {
