@@ -20,11 +20,13 @@ public class GoodsTests
         var account = Host.Account(session);
         var poEan = Host.AddTowar(session, "T1", "Zasilacz", "5901234");
         var poSymbolu = Host.AddTowar(session, "T2", "Mysz");
-        poSymbolu.Features["SymbolProducenta"] = "SP-2";
+        poSymbolu.Features["SymbolProducenta"] = " SP-2 ";
         var poNazwie = Host.AddTowar(session, "T3", "Kabel HDMI");
         var maId = Host.AddTowar(session, "T4", "Monitor", "5909999");
         maId.Features["IncomId"] = "X9";
         var bezOdpowiednika = Host.AddTowar(session, "T5", "Drukarka");
+        var poSymboluTowaru = Host.AddTowar(session, "T6", "Pendrive");
+        poSymboluTowaru.Features["SymbolProducenta"] = "SP-6 ";
         var incom = Host.IncomData();
         incom.Towary.AddRange(new[]
         {
@@ -32,7 +34,7 @@ public class GoodsTests
             Product("P3", "Kabel HDMI"), Product("P4", "Tusz"), Product("X9", "Monitor", "5909999"),
         });
 
-        using (new StandInServer(incom))
+        using (var server = new StandInServer(incom))
         {
             var poEanWynik = SyncTowary.ImportIds(session, account, IterationType.Wholesale, MappingProductsType.Ean);
             var poSymboluWynik = SyncTowary.ImportIds(session, account, IterationType.Wholesale, MappingProductsType.SymbolProducenta, "SymbolProducenta");
@@ -40,9 +42,13 @@ public class GoodsTests
 
             Assert.EndsWith("Towary: 4. Zaimportowano: 1. Pominięto: 0. Błędy: 3.", poEanWynik.Text);
             Assert.EndsWith("Towary: 3. Zaimportowano: 1. Pominięto: 0. Błędy: 2.", poSymboluWynik.Text);
-            Assert.EndsWith("Towary: 2. Zaimportowano: 1. Pominięto: 0. Błędy: 1.", poNazwieWynik.Text);
+            Assert.EndsWith("Towary: 3. Zaimportowano: 1. Pominięto: 0. Błędy: 2.", poNazwieWynik.Text);
+
+            server.Incom.Towary.Add(Product("P6", "Pendrive 32GB", symbolProducenta: "SP-6"));
+            var poSymboluTowaruWynik = SyncTowary.ImportIds(session, account, IterationType.Enova, MappingProductsType.SymbolProducenta, "SymbolProducenta");
+            Assert.EndsWith("Towary: 2. Zaimportowano: 1. Pominięto: 0. Błędy: 1.", poSymboluTowaruWynik.Text);
         }
-        Assert.Equal(new[] { "P1", "P2", "P3", "X9", "" }, new[] { poEan, poSymbolu, poNazwie, maId, bezOdpowiednika }.Select(t => t.Features.GetString("IncomId")));
+        Assert.Equal(new[] { "P1", "P2", "P3", "X9", "", "P6" }, new[] { poEan, poSymbolu, poNazwie, maId, bezOdpowiednika, poSymboluTowaru }.Select(t => t.Features.GetString("IncomId")));
     }
 
     [Fact]
@@ -51,7 +57,7 @@ public class GoodsTests
         var session = Host.NewSession();
         var account = Host.Account(session);
         var tani = Host.AddTowar(session, "T1", "Zasilacz");
-        tani.Features["IncomId"] = "P1";
+        tani.Features["IncomId"] = " P1 ";
         tani.Ceny["Detaliczna"].Netto = new Soneta.Types.DoubleCy(5m);
         var drogi = Host.AddTowar(session, "T2", "Mysz");
         drogi.Features["IncomId"] = "P2";

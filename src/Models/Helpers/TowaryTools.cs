@@ -70,7 +70,7 @@ namespace telverio.HurtownieSync.Models.Helpers
                     if (!string.IsNullOrEmpty(product.producer_symbol))
                     {
                         towar = handel.Towary.Towary.WgNazwy.Where(
-                            t => t.Features.GetString(symbolProducentaFeature) == product.producer_symbol.Trim()
+                            t => t.Features.GetString(symbolProducentaFeature)?.Trim() == product.producer_symbol.Trim()
                         ).FirstOrDefault();
                         featureStr = $"z cechą '{symbolProducentaFeature}' mającą wartość: '{product.producer_symbol}'";
                     }
@@ -103,7 +103,7 @@ namespace telverio.HurtownieSync.Models.Helpers
             if (!string.IsNullOrEmpty(product.id))
             {
                 towar = handel.Towary.Towary.WgNazwy.Where(
-                    t => t.Features.GetString(configWholesale.TowaryFeatureId) == product.id.Trim()
+                    t => t.Features.GetString(configWholesale.TowaryFeatureId)?.Trim() == product.id.Trim()
                 ).FirstOrDefault();
             }
             return towar;

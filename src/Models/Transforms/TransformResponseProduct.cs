@@ -71,7 +71,7 @@ namespace telverio.HurtownieSync.Models.Transforms
                         if (!string.IsNullOrEmpty(towarSymbolProducenta))
                         {
                             res = products
-                                .Where(p => !string.IsNullOrEmpty(p.producer_symbol) && p.producer_symbol.Trim() == towarSymbolProducenta)
+                                .Where(p => !string.IsNullOrEmpty(p.producer_symbol) && p.producer_symbol.Trim() == towarSymbolProducenta.Trim())
                                 .FirstOrDefault();
                         }
                         text = $"z cechą '{symbolProducentaFeature}' mającą wartość: '{towarSymbolProducenta}'";
@@ -100,7 +100,7 @@ namespace telverio.HurtownieSync.Models.Transforms
             if (!string.IsNullOrEmpty(towarWholesaleId))
             {
                 res = products
-                    .Where(p => !string.IsNullOrEmpty(p.id) && p.id.Trim() == towarWholesaleId)
+                    .Where(p => !string.IsNullOrEmpty(p.id) && p.id.Trim() == towarWholesaleId.Trim())
                     .FirstOrDefault();
             }
             return res;
