@@ -756,7 +756,7 @@ public class SyncDokHandlowe
                 Soneta.Tools.TraceInfo.SetProgressBar(progress);
                 Soneta.Tools.TraceInfo.WriteProgress($"{configWholesale.Name}: Generowanie ZD z ZO ({lpCounter}/{zamowienia.Count}) - '{zamowienie}'...");
 
-                if (!string.IsNullOrEmpty(zamowienie.Features.GetString(configWholesale.DokHanFeatureNrZdNaZo))) continue;
+                if (!string.IsNullOrEmpty(zamowienie.Features.GetString(configWholesale.DokHanFeatureNrZdNaZo))) { lpCounter++; continue; }
 
                 assignZoTowary(session, configWholesale, zamowienie);
 
