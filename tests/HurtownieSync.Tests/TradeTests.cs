@@ -64,7 +64,11 @@ public class TradeTests
         incom.Faktury.Add(new FakturaTypePHP
         {
             Numer = "FV/2", DataFaktury = new DateTime(2024, 5, 8),
-            FakturaPozycje = new List<FakturaPozycjaTypePHP> { new FakturaPozycjaTypePHP { Lp = 1, Towar = "P2", Ilość = 3, Cena = 4m, StawkaVAT = "23" } }
+            FakturaPozycje = new List<FakturaPozycjaTypePHP>
+            {
+                new FakturaPozycjaTypePHP { Lp = 1, Towar = "P2", Ilość = 3, Cena = 4m, StawkaVAT = "23" },
+                new FakturaPozycjaTypePHP { Lp = 2, Towar = "P2", Ilość = 1, Cena = 7m, StawkaVAT = "" },
+            }
         });
         JsonTools.SaveConfigWholesalesJsonToEnova(trade.Session, new List<telverio.HurtownieSync.Models.Enova.Config.ConfigWholesale> { trade.Account });
 
@@ -104,10 +108,11 @@ public class TradeTests
 
         var fz2 = trade.Hm.DokHandlowe.Single(d => d.Obcy.Numer == "FV/2");
         Assert.Equal(StanDokumentuHandlowego.Zatwierdzony, fz2.Stan);
-        var mysz = fz2.Pozycje.Single();
+        var mysz = fz2.Pozycje[0];
         Assert.Equal("P2", mysz.Towar.Features.GetString("IncomId"));
         Assert.Equal(4.92m, mysz.Cena.Value);
         Assert.Equal(3, mysz.Ilosc.Value);
+        Assert.Equal(7m, fz2.Pozycje[1].Cena.Value);
     }
 
     [Fact]
@@ -176,15 +181,20 @@ public class TradeTests
         var zoBezTelefonu = trade.Doc("ZO");
         zoBezTelefonu.Features["NrZD"] = zdBezTelefonu.Numer.NumerPelny;
         zoBezTelefonu.DaneOdbiorcy = new Soneta.Core.DaneKontrahenta { Nazwa = "Ewa", Adres = new Soneta.Core.Adres { Ulica = "Krótka", NrDomu = "1", KodPocztowyS = "00-001", Poczta = "Warszawa" } };
+        var zdBezUlicy = trade.Doc("ZD");
+        var zoBezUlicy = trade.Doc("ZO");
+        zoBezUlicy.Features["NrZD"] = zdBezUlicy.Numer.NumerPelny;
+        zoBezUlicy.DaneOdbiorcy = new Soneta.Core.DaneKontrahenta { Nazwa = "Olga", Adres = new Soneta.Core.Adres { KodPocztowyS = "00-001", Poczta = "Warszawa", Telefon = "600500600" } };
 
         using (var server = new StandInServer(Host.IncomData()))
         {
-            var log = Host.Log(() => Assert.EndsWith("Ustawiono: 4.",
-                SyncDokHandlowe.CopyPointRecipientFromEcommerceForSelected(trade.Session, trade.Account, new[] { zdPunkt, zdZagranica, zdAdres, zdBezTelefonu }).Text));
+            var log = Host.Log(() => Assert.EndsWith("Ustawiono: 5.",
+                SyncDokHandlowe.CopyPointRecipientFromEcommerceForSelected(trade.Session, trade.Account, new[] { zdPunkt, zdZagranica, zdAdres, zdBezTelefonu, zdBezUlicy }).Text));
 
             Assert.Contains("'ZD/2': Dane z e-commerce zostały wprowadzone, ale wykryto nie polski numer telefonu", log);
             Assert.Contains("'ZD/4': Nie udało się wygenerować adresu wysyłkowego", log);
             Assert.Contains("Dokument ma pusty telefon w adresie.", log);
+            Assert.Contains("Dokument ma pustą ulicę w adresie.", log);
             var adres = server.Incom.AdresyWysylkowe.Single();
             Assert.Equal(adres.ID.ToString(), zdAdres.Features.GetString("AdresGuid"));
             Assert.Equal(("Anna Nowak", "Kraków", "30-001", "Długa 5/2", "600300400"), (adres.NazwaMiejscaWysylki, adres.Miasto, adres.KodPocztowy, adres.Ulica, adres.Telefon));
@@ -193,6 +203,7 @@ public class TradeTests
         Assert.Equal("jan@example.pl|600100200|Jan Kowalski", zdPunkt.Features.GetString("PunktOdbiorca"));
         Assert.Equal("|+420777888999|", zdZagranica.Features.GetString("PunktOdbiorca"));
         Assert.Equal("", zdBezTelefonu.Features.GetString("AdresGuid"));
+        Assert.Equal("", zdBezUlicy.Features.GetString("AdresGuid"));
     }
 
     [Fact]
